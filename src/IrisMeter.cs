@@ -1,0 +1,79 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Meter whose displayed value grows by a tenth of the bet on each Space press or autoplay round;
+/// IrisWin compares countUp against its target.
+/// </summary>
+public class IrisMeter : MonoBehaviour {
+
+	private TextMesh irisText;
+	public static float startingVal;
+	public static float countUp;
+	public static bool ready;
+	public static int counter;
+	
+	void Start () {
+
+		irisText = GetComponent<TextMesh>();
+		startingVal = 30;
+		countUp = startingVal;
+
+	}
+
+	void Update () {
+
+		// countUp is pulled to startingVal each frame, rising by elapsed time when below and
+		// snapping down when above.
+		if (countUp < startingVal) {
+			countUp += Time.deltaTime;
+			if (countUp > startingVal) {
+				countUp = startingVal;
+			}
+		}
+		else if (countUp > startingVal) {
+			countUp = startingVal;
+		}
+
+		irisText.text = startingVal.ToString("#,0.00");
+		
+		Add();
+		
+		if (IrisWin.collect) {
+			Invoke("Subtract", 1.5f);
+		}
+	}
+
+	void Add () {
+
+		if (Input.GetKeyDown(KeyCode.Space) || ready) {
+
+			// e.g. a bet of 5 adds 0.5 to the meter.
+			startingVal += MainGame.playerBet * 0.10f;
+			ready = false;
+
+		}
+
+		// counter stops autoplay from adding again until Reset clears it 0.2 seconds later.
+		if (GlobalVar.autoPlay && counter == 0){
+
+			ready = true;
+			counter = 1;
+			StartCoroutine("Reset");
+
+		}
+
+	}
+
+	IEnumerator Reset() {
+
+		yield return new WaitForSeconds(0.2f);
+		counter = 0;
+	}
+
+	void Subtract () {
+		startingVal = 30;
+	}
+
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class MainMsg : MonoBehaviour {
+	public TextMesh tMsgText;
+	public TextMesh bMsgText;
+	
+	void Start () {
+		
+	}
+	
+	void Update () {
+		tMsgText.text = "BET "+Config.jackpotBet+" FOR PROGRESSIVE JACKPOT";
+		// Any positive select count switches the prompt to play.
+		if(GlobalVar.selectCounter <= 0) {
+			bMsgText.text = "MARK KENO NUMBERS";
+		} else {
+			bMsgText.text = "PRESS PLAY TO START GAME";
+		}
+	}
+}

@@ -193,7 +193,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Unity's Random: the integer Range leaves out max, the float Range may return max. The host
+	/// Unity's Random: the integer Range leaves out max, the float Range does not. The host
 	/// seeds it through InitState for a repeatable game.
 	/// </summary>
 	public static class Random

@@ -321,9 +321,7 @@ public class Config : MonoBehaviour
             startingBetLevel = initialBetFiftyCents;
             MainGame.minBet = minBetFiftyCents;
             MainGame.maxBet = maxBetFiftyCents;
-            // This branch assigns the constant 10, not jackpotValueFiftyCents. An edited 50-cent
-            // jackpot therefore does not reach jackpotBet.
-            jackpotBet = 10;
+            jackpotBet = jackpotValueFiftyCents;
         }
         else if (GlobalVar.curDenom == denom.oneDollar)
         {

@@ -47,8 +47,7 @@ public class RotateWheel : MonoBehaviour {
 	public void StartSpin() {
         press.press = false;
         speed = -100.0f;
-        // The integer overload returns 1 to 25, so petal 26 can never be the target.
-        randomPetal = Random.Range(1, 26);
+        randomPetal = Random.Range(1, 27);
         timer = 5.0f;
         gameState = STATE_START;
     }

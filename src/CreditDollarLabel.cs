@@ -49,7 +49,9 @@ public class CreditDollarLabel : MonoBehaviour {
 			GlobalVar.quickAdd = true;
 		}
 
-		if (GlobalVar.addBonusTotal) {
+		// ChangeCredit takes the bonus only while idle or showing results, so it waits for the
+		// coin fall to end.
+		if (GlobalVar.addBonusTotal && MainGame.the.gameState != MainGame.STATE_BONUS) {
 			MainGame.the.ChangeCredit(GlobalVar.bonusTotal);
 			GlobalVar.bonusTotal = 0;
 			GlobalVar.addBonusTotal = false;

@@ -80,6 +80,20 @@ public class MainGame : MonoBehaviour {
 		if( Input.GetKey(KeyCode.LeftControl) && Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.A) )
 			SceneManager. LoadScene( "Config" );
 
+		// A collected jackpot, Iris or Daisy win goes into the credit, not only onto its label.
+		if(GlobalVar.addCreditWin) {
+			playerCredit += CreditMeter.total;
+			GlobalVar.addCreditWin = false;
+		}
+		if(GlobalVar.wonIrisCredit) {
+			playerCredit += IrisMeter.startingVal;
+			GlobalVar.wonIrisCredit = false;
+		}
+		if(GlobalVar.wonDaisyCredit) {
+			playerCredit += DaisyMeter.startingVal;
+			GlobalVar.wonDaisyCredit = false;
+		}
+
 		// counter limits the credit animation to one spawn per draw; BallDraw sets it back to 0.
 		if(currentWin > 0 && counter == 0 && !GlobalVar.bonusSpin) {
 			Vector2 spawnPos = new Vector2 (5.68f, -3.95f);

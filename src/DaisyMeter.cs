@@ -39,8 +39,9 @@ public class DaisyMeter : MonoBehaviour {
 
 		if (DaisyWin.collect) {
 			// Scheduled every frame while DaisyWin.collect holds, so the reset to 10 may run
-			// several times.
-			Invoke ("Subtract", 1.5f);
+			// several times. It comes as DaisyWin picks its next target, 0.5 s after the collect,
+			// so the collected value cannot set the bonus off again.
+			Invoke ("Subtract", 0.5f);
 		}
 	}
 

@@ -91,6 +91,9 @@ public class DaisyWin : MonoBehaviour {
 			GlobalVar.clear = true;
 			// Zeroing the countdown here stops further spawning until ResetCounter runs.
 			theCountdown = 0;
+			// Results state is set every frame while collect holds, as in IrisWin, so the bonus
+			// state set above cannot win the same frame.
+			MainGame.the.gameState = MainGame.STATE_SHOW_RESULTS;
 			
 			// The half-second delay keeps collect true long enough for GlobalVar.clear to be seen
 			// before both flags drop.

@@ -41,7 +41,9 @@ public class IrisMeter : MonoBehaviour {
 		Add();
 		
 		if (IrisWin.collect) {
-			Invoke("Subtract", 1.5f);
+			// The meter starts over as IrisWin picks its next target, 0.5 s after the collect, so
+			// the collected value cannot set the bonus off again.
+			Invoke("Subtract", 0.5f);
 		}
 	}
 

@@ -193,6 +193,8 @@ public sealed class Host
 		}
 		var balls = Player.Objects.Select(go => go.GetComponent<KenoBall>()).Where(b => b != null);
 		output.WriteLine("balls: " + string.Join(", ", balls.Select(b => b.sprite.sprite == null ? "-" : b.sprite.sprite.name)));
+		Vector3 chip = Player.Find("TopperChip").transform.position, bug = Player.Find("TopperLadybug").transform.position;
+		output.WriteLine(string.Format(CultureInfo.InvariantCulture, "topper: chip at height {0:0.00} ({1}), ladybug at ({2:0.00}, {3:0.00})", chip.y, Drop.topperDown ? "pressed down" : "up", bug.x, bug.y));
 		GameObject pointer = Player.Find("Pointer");
 		if (pointer != null)
 		{

@@ -50,7 +50,8 @@ public static class Scenes
 	{
 		"CoinMenu", "InfoPanel", "PaytablePage", "HelpPage1", "HelpPage2", "HelpPage3", "HelpPage4", "QuickMenu",
 		"BonusAssets", "CoinFallShow", "FeverBG", "FeverMessage", "FeverMeter1", "FeverMeter2", "FeverMeter3",
-		"RainMeter", "JackpotAssets", "IrisAssets", "DaisyAssets", "AutoPlayOn", "GameOver",
+		"RainMeter", "JackpotAssets", "IrisAssets", "DaisyAssets", "AutoPlayOn", "AutoPlayGreen", "AutoPlayRed",
+		"GameOver", "Speed1", "Speed2", "Speed3", "Volume0", "Volume1", "Volume2", "Volume3",
 	};
 
 	public static IDictionary<string, Action> All

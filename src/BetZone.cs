@@ -61,8 +61,9 @@ public class BetZone : MonoBehaviour {
 
 			}
 
-			// Credit payout has no denomination factor, e.g. 2 x 50 = 100 credits.
-			if (GlobalVar.credit || GlobalVar.hybrid) {
+			// Credit payout has no denomination factor, e.g. 2 x 50 = 100 credits. Currency wins
+			// when the credit flag is set too, as in the other displays.
+			else if (GlobalVar.credit || GlobalVar.hybrid) {
 
 				float multi = betValue * payouts[i];
 

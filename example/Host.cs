@@ -15,6 +15,11 @@ public sealed class Host
 {
 	static readonly string[] StateNames = { "IDLE", "BALL_DROP", "SHOW_RESULTS", "DENOM_SELECT", "AUTO_PLAY", "HELP", "QUICK", "BONUS" };
 
+	/// <summary>
+	/// The time a person takes after a click or a key before the next one.
+	/// </summary>
+	const float MovingOn = 0.2f;
+
 	readonly TextWriter output;
 
 	public Host(TextWriter output)
@@ -70,9 +75,11 @@ public sealed class Host
 				GameObject target = Target(words[1]);
 				if (target != null && !Player.Click(target))
 					output.WriteLine(target.name + " has no enabled collider: nothing happens");
+				Player.Run(MovingOn);
 				break;
 			case "key":
 				Player.Keys(words.Skip(1).Select(k => Enum.Parse<KeyCode>(k, true)).ToArray());
+				Player.Run(MovingOn);
 				break;
 			case "wait":
 				Player.Run(float.Parse(words[1], CultureInfo.InvariantCulture));

@@ -111,7 +111,7 @@ public static class Scenes
 		var helpPaytables = new HelpPaytable[9];
 		for (int i = 0; i < 9; i++)
 		{
-			var help = Make("Pays" + (i + 2), 0, 0, paytable.transform).AddComponent<HelpPaytable>();
+			var help = Make("Paytable" + (i + 2), 0, 0, paytable.transform).AddComponent<HelpPaytable>();
 			int[] pays = Pays[i];
 			help.one = pays[0];
 			help.two = pays[1];

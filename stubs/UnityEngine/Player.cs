@@ -638,7 +638,7 @@ namespace UnityEngine
 				bool engine = t.Assembly == typeof(Object).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (!engine && (!f.IsPublic || (f.Attributes & FieldAttributes.NotSerialized) != 0))
+					if (!engine && !f.IsPublic)
 						continue;
 					object value = f.GetValue(from);
 					if (f.IsInitOnly)

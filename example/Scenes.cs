@@ -310,30 +310,9 @@ public static class Scenes
 		GameObject confettiRed = Confetti("ConfettiRed");
 		GameObject confettiGold = Confetti("ConfettiGold");
 		GameObject[] confetti = { confettiRed, confettiGold };
-		var jackpot = Button("Jackpot", 0f, 0f, 6f, 4f).AddComponent<Confetti>();
-		jackpot.confetti = confetti;
-		jackpot.jackpotAssets = Make("JackpotAssets", 0f, 0f);
-		Label("JackpotText", 0, 0, jackpot.jackpotAssets.transform, "JACKPOT! CLICK TO COLLECT");
-		jackpot.coll = jackpot.GetComponent<BoxCollider2D>();
-		jackpot.congrats = Make("JackpotCongrats", 0, 0, jackpot.transform).AddComponent<AudioSource>();
-		jackpot.music = Make("JackpotMusic", 0, 0, jackpot.transform).AddComponent<AudioSource>();
-		SpawnRange(jackpot);
-		var iris = Button("Iris", 0f, 0f, 6f, 4f).AddComponent<IrisWin>();
-		iris.confetti = confetti;
-		iris.irisAssets = Make("IrisAssets", 0f, 0f);
-		Label("IrisText", 0, 0, iris.irisAssets.transform, "IRIS BONUS! CLICK TO COLLECT");
-		iris.coll = iris.GetComponent<BoxCollider2D>();
-		iris.congrats = Make("IrisCongrats", 0, 0, iris.transform).AddComponent<AudioSource>();
-		iris.music = Make("IrisMusic", 0, 0, iris.transform).AddComponent<AudioSource>();
-		SpawnRange(iris);
-		var daisy = Button("Daisy", 0f, 0f, 6f, 4f).AddComponent<DaisyWin>();
-		daisy.confetti = confetti;
-		daisy.daisyAssets = Make("DaisyAssets", 0f, 0f);
-		Label("DaisyText", 0, 0, daisy.daisyAssets.transform, "DAISY BONUS! CLICK TO COLLECT");
-		daisy.coll = daisy.GetComponent<BoxCollider2D>();
-		daisy.congrats = Make("DaisyCongrats", 0, 0, daisy.transform).AddComponent<AudioSource>();
-		daisy.music = Make("DaisyMusic", 0, 0, daisy.transform).AddComponent<AudioSource>();
-		SpawnRange(daisy);
+		Celebration<Confetti>("Jackpot", "jackpotAssets", "JACKPOT! CLICK TO COLLECT", confetti);
+		Celebration<IrisWin>("Iris", "irisAssets", "IRIS BONUS! CLICK TO COLLECT", confetti);
+		Celebration<DaisyWin>("Daisy", "daisyAssets", "DAISY BONUS! CLICK TO COLLECT", confetti);
 
 		// The buttons along the bottom.
 		var play = Button("Play", 7f, -6f).AddComponent<PlayButton>();
@@ -569,10 +548,25 @@ public static class Scenes
 		return Player.Prefab(piece);
 	}
 
-	static void SpawnRange(MonoBehaviour celebration)
+	/// <summary>
+	/// A celebration collected with a click (Confetti, IrisWin, DaisyWin): its hidden assets with a
+	/// text, its collider, its sounds and where its confetti falls.
+	/// </summary>
+	static void Celebration<T>(string name, string assetsField, string text, GameObject[] confetti) where T : MonoBehaviour
 	{
-		foreach (var (field, value) in new[] { ("xMin", -8f), ("xMax", 8f), ("yMin1", 4f), ("yMax1", 6f), ("yMax2", 8f) })
-			celebration.GetType().GetField(field).SetValue(celebration, value);
+		GameObject go = Button(name, 0f, 0f, 6f, 4f);
+		GameObject assets = Make(name + "Assets", 0f, 0f);
+		Label(name + "Text", 0, 0, assets.transform, text);
+		var values = new (string, object)[]
+		{
+			(assetsField, assets), ("confetti", confetti), ("coll", go.GetComponent<BoxCollider2D>()),
+			("congrats", Make(name + "Congrats", 0, 0, go.transform).AddComponent<AudioSource>()),
+			("music", Make(name + "Music", 0, 0, go.transform).AddComponent<AudioSource>()),
+			("xMin", -8f), ("xMax", 8f), ("yMin1", 4f), ("yMax1", 6f), ("yMax2", 8f),
+		};
+		T celebration = go.AddComponent<T>();
+		foreach (var (field, value) in values)
+			typeof(T).GetField(field).SetValue(celebration, value);
 	}
 
 	static InputField Field(string name, float y)

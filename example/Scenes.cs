@@ -296,6 +296,8 @@ public static class Scenes
 		Label("Marked", -6f, 2f).gameObject.AddComponent<MarkedLabel>();
 		var jackpotMeter = Label("JackpotMeter", 0f, 6.5f).gameObject.AddComponent<CreditMeter>();
 		jackpotMeter.draw = draw;
+		// The Iris and Daisy meters come before their bonuses, so a meter that starts over after a
+		// collect does so before its bonus looks at it again.
 		Label("IrisMeter", -3f, 6.5f).gameObject.AddComponent<IrisMeter>();
 		Label("DaisyMeter", 3f, 6.5f).gameObject.AddComponent<DaisyMeter>();
 

@@ -317,27 +317,23 @@ public static class Scenes
 		Celebration<DaisyWin>("Daisy", "daisyAssets", "DAISY BONUS! CLICK TO COLLECT", confetti);
 
 		// The buttons along the bottom.
-		var play = Button("Play", 7f, -6f).AddComponent<PlayButton>();
-		(play.normalSprite, play.pressedSprite, play.disabledSprite) = Faces(play.gameObject);
+		WithFaces<PlayButton>(Button("Play", 7f, -6f));
 		GameObject betObject = Button("Bet", 5.5f, -6f);
-		var betOnly = betObject.AddComponent<BetOnlyButton>();
-		(betOnly.normalSprite, betOnly.pressedSprite, betOnly.disabledSprite) = Faces(betObject);
+		WithFaces<BetOnlyButton>(betObject);
 		var bet = betObject.AddComponent<BetButton>();
 		bet.betZone = betZone;
 		var maxBet = Make("MaxBet", 4f, -6f).AddComponent<MaxBetButton>();
 		maxBet.betZone = betZone;
 		draw.max = maxBet;
-		var autoPlay = Button("AutoPlay", 2.5f, -6f).AddComponent<AutoPlayButton>();
+		var autoPlay = WithFaces<AutoPlayButton>(Button("AutoPlay", 2.5f, -6f));
 		autoPlay.draw = draw;
 		autoPlay.greenButton = Make("AutoPlayGreen", 0, 0, autoPlay.transform);
 		autoPlay.redButton = Make("AutoPlayRed", 0, 0, autoPlay.transform);
-		(autoPlay.normalSprite, autoPlay.pressedSprite, autoPlay.disabledSprite) = Faces(autoPlay.gameObject);
 		Button("Help", 1f, -6f).AddComponent<HelpOpen>();
 		var quickOpen = Button("QuickOpen", -0.5f, -6f, 0.9f, 0.6f, draw.quickClear.transform).AddComponent<QuickOpen>();
 		quickOpen.openPressed = true;
-		var quickClose = Button("QuickClose", -0.5f, -6f, 0.9f, 0.6f, draw.quickClear.transform).AddComponent<QuickClose>();
+		var quickClose = WithFaces<QuickClose>(Button("QuickClose", -0.5f, -6f, 0.9f, 0.6f, draw.quickClear.transform));
 		quickClose.closePressed = true;
-		(quickClose.normalSprite, quickClose.pressedSprite, quickClose.disabledSprite) = Faces(quickClose.gameObject);
 		quickClose.gameObject.SetActive(false);
 		var quickPick = Make("QuickPick", 0, 0).AddComponent<QuickPick>();
 		quickPick.qOpen = quickOpen;
@@ -347,9 +343,7 @@ public static class Scenes
 		quickPick.menu = Make("QuickMenu", -2f, -5f);
 		for (int count = 2; count <= 10; count++)
 		{
-			var pick = Button("Pick" + count, -6f + count, -5f, 0.9f, 0.6f, quickPick.menu.transform).AddComponent<RandomPickButton>();
-			pick.count = count;
-			(pick.normalSprite, pick.pressedSprite, pick.disabledSprite) = Faces(pick.gameObject);
+			WithFaces<RandomPickButton>(Button("Pick" + count, -6f + count, -5f, 0.9f, 0.6f, quickPick.menu.transform)).count = count;
 		}
 		quickPick.menu.SetActive(false);
 		var quickNumbers = Make("QuickPickNumbers", 0, 0).AddComponent<QuickPickNumbers>();
@@ -415,15 +409,9 @@ public static class Scenes
 		{
 			GameObject navObject = Button(direction == 1 ? "NavForward" : "NavBackward", 3f * direction, -24f, 0.9f, 0.6f, infoPanel.transform);
 			if (direction == 1)
-			{
-				var forward = navObject.AddComponent<NavForward>();
-				(forward.normalSprite, forward.pressedSprite, forward.disabledSprite) = Faces(navObject);
-			}
+				WithFaces<NavForward>(navObject);
 			else
-			{
-				var backward = navObject.AddComponent<NavBackward>();
-				(backward.normalSprite, backward.pressedSprite, backward.disabledSprite) = Faces(navObject);
-			}
+				WithFaces<NavBackward>(navObject);
 			var nav = navObject.AddComponent<HelpNavigation>();
 			nav.navChangeDirection = direction;
 			nav.paytable = paytablePage;
@@ -436,23 +424,16 @@ public static class Scenes
 		{
 			GameObject betButton = Button(direction == 1 ? "HelpBetUp" : "HelpBetDown", 5f + direction, -24f, 0.9f, 0.6f, infoPanel.transform);
 			if (direction == 1)
-			{
-				var up = betButton.AddComponent<BetUpButton>();
-				(up.normalSprite, up.pressedSprite, up.disabledSprite) = Faces(betButton);
-			}
+				WithFaces<BetUpButton>(betButton);
 			else
-			{
-				var down = betButton.AddComponent<BetDownButton>();
-				(down.normalSprite, down.pressedSprite, down.disabledSprite) = Faces(betButton);
-			}
+				WithFaces<BetDownButton>(betButton);
 			var helpBet = betButton.AddComponent<HelpBetButton>();
 			helpBet.betValue = 1f;
 			helpBet.betChangeDirection = direction;
 			helpBet.betZone = helpZones;
 			helpBet.mainBetZone = betZone;
 		}
-		var close = Button("CloseInfo", 7f, -17f, 0.9f, 0.6f, infoPanel.transform).AddComponent<CloseInfoButton>();
-		(close.normalSprite, close.pressedSprite, close.disabledSprite) = Faces(close.gameObject);
+		var close = WithFaces<CloseInfoButton>(Button("CloseInfo", 7f, -17f, 0.9f, 0.6f, infoPanel.transform));
 		close.panelAnimator = panelAnimator;
 		close.highlightSprite = Make("CloseHighlight", 0, 0, close.transform).AddComponent<SpriteRenderer>();
 		infoPanel.SetActive(false);
@@ -517,13 +498,17 @@ public static class Scenes
 	}
 
 	/// <summary>
-	/// A button's normal, pressed and disabled images.
+	/// Adds a button script with its normal, pressed and disabled images.
 	/// </summary>
-	static (GameObject, GameObject, GameObject) Faces(GameObject button)
+	static T WithFaces<T>(GameObject button) where T : MonoBehaviour
 	{
+		T script = button.AddComponent<T>();
 		GameObject pressed = Make("Pressed", 0, 0, button.transform);
 		pressed.SetActive(false);
-		return (Make("Normal", 0, 0, button.transform), pressed, Make("Disabled", 0, 0, button.transform));
+		typeof(T).GetField("normalSprite").SetValue(script, Make("Normal", 0, 0, button.transform));
+		typeof(T).GetField("pressedSprite").SetValue(script, pressed);
+		typeof(T).GetField("disabledSprite").SetValue(script, Make("Disabled", 0, 0, button.transform));
+		return script;
 	}
 
 	static TextMesh[] Column(Transform zone)

@@ -48,8 +48,6 @@ namespace UnityEngine
 
 		public void SetBool(string name, bool value) { bools[name] = value; }
 
-		public bool GetBool(string name) { return bools.TryGetValue(name, out bool value) && value; }
-
 		public void Play(string stateName) { state = stateName; }
 	}
 
@@ -57,20 +55,9 @@ namespace UnityEngine
 	{
 		public bool loop;
 
-		/// <summary>
-		/// Counts the plays, in place of a sound.
-		/// </summary>
-		public int plays;
+		public void Play() { }
 
-		public bool isPlaying;
-
-		public void Play()
-		{
-			plays++;
-			isPlaying = true;
-		}
-
-		public void Stop() { isPlaying = false; }
+		public void Stop() { }
 	}
 
 	public static class AudioListener

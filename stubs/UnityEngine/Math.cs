@@ -20,10 +20,6 @@ namespace UnityEngine
 			return new Vector3(v.x, v.y, 0f);
 		}
 
-		public override string ToString()
-		{
-			return string.Format("({0:0.00}, {1:0.00})", x, y);
-		}
 	}
 
 	public struct Vector3
@@ -76,10 +72,6 @@ namespace UnityEngine
 			return current + d * (maxDistanceDelta / distance);
 		}
 
-		public override string ToString()
-		{
-			return string.Format("({0:0.00}, {1:0.00}, {2:0.00})", x, y, z);
-		}
 	}
 
 	/// <summary>

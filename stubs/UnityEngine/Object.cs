@@ -63,8 +63,6 @@ namespace UnityEngine
 			if (!(obj is null) && !obj.destroyed)
 				Player.world.toDestroy.Add(obj);
 		}
-
-		public override string ToString() { return name; }
 	}
 
 	public sealed class GameObject : Object
@@ -313,10 +311,6 @@ namespace UnityEngine
 		{
 			Rotate(new Vector3(xAngle, yAngle, zAngle));
 		}
-
-		public int childCount { get { return children.Count; } }
-
-		public Transform GetChild(int index) { return children[index]; }
 
 		internal void CopyFrom(Transform other)
 		{

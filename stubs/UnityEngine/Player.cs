@@ -87,8 +87,6 @@ namespace UnityEngine
 
 		public static string SceneName { get { return world.sceneName; } }
 
-		public static int FrameCount { get { return world.frame; } }
-
 		/// <summary>
 		/// The objects of the current scene, in the order they were made.
 		/// </summary>
@@ -130,7 +128,7 @@ namespace UnityEngine
 			return false;
 		}
 
-		public static bool HasCollider(GameObject go)
+		static bool HasCollider(GameObject go)
 		{
 			foreach (Component c in go.components)
 				if (c is Collider2D col && col.enabled)

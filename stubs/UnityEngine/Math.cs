@@ -19,7 +19,6 @@ namespace UnityEngine
 		{
 			return new Vector3(v.x, v.y, 0f);
 		}
-
 	}
 
 	public struct Vector3
@@ -71,7 +70,6 @@ namespace UnityEngine
 				return target;
 			return current + d * (maxDistanceDelta / distance);
 		}
-
 	}
 
 	/// <summary>

@@ -43,13 +43,6 @@ public class BonusMeter : MonoBehaviour
             // Example: 50 coins at a denomination of 0.05 gives a bonus total of 2.5.
             GlobalVar.bonusTotal = winnings * GlobalVar.curDenom;
         }
-        if (GlobalVar.feverPause == true && GlobalVar.bonusSpin == false)
-        {
-            // Divided back by 100 to undo the display scaling, so 300 shown becomes 3.0 added to
-            // the fever win.
-            GlobalVar.addBonusWin = winnings / 100.0f;
-            GlobalVar.feverPause = false;
-        }
         // Example: a base of 25 with a multiplier of 4 gives winnings of 100.
         winnings = displayNumb * multiplier;
         bonusWinText.text = winnings.ToString("#");
@@ -71,6 +64,13 @@ public class BonusMeter : MonoBehaviour
             multiplier += petal.bonusMult;
             GlobalVar.badgeMulti += petal.bonusMult;
             determineMultiplier = false;
+        }
+        if (GlobalVar.feverPause == true && GlobalVar.bonusSpin == false)
+        {
+            // Taken once the landing petal's multiplier is in, and divided back by 100 to undo the
+            // display scaling, so 300 shown becomes 3.0 added to the fever win.
+            GlobalVar.addBonusWin = displayNumb * multiplier / 100.0f;
+            GlobalVar.feverPause = false;
         }
         multiText.text = multiplier.ToString("#");
 

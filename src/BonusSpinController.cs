@@ -78,11 +78,13 @@ public class BonusSpinController : MonoBehaviour {
 
     IEnumerator UnloadAssets()
     {
+        // Decided once, so a bonus whose unload spans the end of the fever games is paid once.
+        bool feverMode = GlobalVar.feverMode;
         SoundsManager.the.win.Play();
         yield return new WaitForSeconds(1.0f);
         finishTransition = true;
         yield return new WaitForSeconds(1.0f);
-        if(GlobalVar.feverMode == true)
+        if(feverMode == true)
         {
             GlobalVar.feverWin += GlobalVar.addBonusWin;
         }
@@ -98,9 +100,9 @@ public class BonusSpinController : MonoBehaviour {
         // more.
         count = 0;
         yield return new WaitForSeconds(1.5f);
-        if (GlobalVar.feverMode == false) youWin.ready = true;
+        if (feverMode == false) youWin.ready = true;
         yield return new WaitForSeconds(1.5f);
-        if(GlobalVar.feverMode == false) GlobalVar.addBonusTotal = true;
+        if(feverMode == false) GlobalVar.addBonusTotal = true;
     }
 
     

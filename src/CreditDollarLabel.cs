@@ -42,7 +42,8 @@ public class CreditDollarLabel : MonoBehaviour {
 			GlobalVar.addCredits = false;
 		}
 
-		if (GlobalVar.feverTotal > 0) {
+		// Like the wheel bonus below, the fever total waits for a coin fall to end.
+		if (GlobalVar.feverTotal > 0 && MainGame.the.gameState != MainGame.STATE_BONUS) {
 			MainGame.the.ChangeCredit(GlobalVar.feverWin);
 			fever.gameState = 4;
 			GlobalVar.feverTotal = 0;

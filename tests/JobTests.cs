@@ -229,6 +229,25 @@ public class JobTests
 	}
 
 	[Fact]
+	public void AWheelDuringTheFeverGamesGivesItsBonusToTheFeverMeterOnce()
+	{
+		var game = new Game(seed: 6);
+		game.Do("set BallDraw testing true", "set Ladybugs feverTesting true");
+		game.Mark(11, 12, 13);
+		game.Do("click Play", "wait 5", "set Ladybugs feverTesting false", "click Play");
+		Assert.Equal(112f, MainGame.playerCredit);
+
+		// Two wheels, x2 and x7, the second unloading as the fever games end, give their game's
+		// 1250 back multiplied to the meter, and not through the coin fall; the total goes to the
+		// credit.
+		for (int i = 0; i < 14; i++)
+			game.Do("wait 3", "click Press");
+		Assert.Equal("21250", game.Text("FeverMeterWin"));
+		Assert.Equal(112f + 212.5f, MainGame.playerCredit);
+		game.NoErrors();
+	}
+
+	[Fact]
 	public void TheJackpotMeterRisesAndTenOfTenPaysIt()
 	{
 		var game = new Game(seed: 5);

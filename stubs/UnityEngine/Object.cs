@@ -302,9 +302,13 @@ namespace UnityEngine
 			set { rotation = Quaternion.FromZ(value.z); }
 		}
 
+		/// <summary>
+		/// Composes the turn as Unity composes quaternions: the angle runs over the quaternion's
+		/// 720 degrees, so rotation.z turns negative past 360 (eulerAngles still reads 0 to 360).
+		/// </summary>
 		public void Rotate(Vector3 eulers)
 		{
-			localAngle = Mathf.Repeat(localAngle + eulers.z, 360f);
+			localAngle = Mathf.Repeat(localAngle + eulers.z, 720f);
 		}
 
 		public void Rotate(float xAngle, float yAngle, float zAngle)

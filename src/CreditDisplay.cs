@@ -7,10 +7,10 @@ public class CreditDisplay : MonoBehaviour {
 
 		/// <summary>
 		/// Credit mode shows the small currency sign and the credit text. Currency and hybrid modes
-		/// show only the large sign.
+		/// show only the large sign; they win over the credit flag, which the labels set at start.
 		/// </summary>
 		void Update () {
-				if (GlobalVar.credit) {
+				if (GlobalVar.credit && !(GlobalVar.currency || GlobalVar.hybrid)) {
 						smCreditCur.SetActive (true);
 						credit.SetActive (true);
 						lrgCreditCur.SetActive (false);

@@ -52,6 +52,7 @@ public static class Scenes
 		"BonusAssets", "CoinFallShow", "FeverBG", "FeverMessage", "FeverMeter1", "FeverMeter2", "FeverMeter3",
 		"RainMeter", "JackpotAssets", "IrisAssets", "DaisyAssets", "AutoPlayOn", "AutoPlayGreen", "AutoPlayRed",
 		"GameOver", "Speed1", "Speed2", "Speed3", "Volume0", "Volume1", "Volume2", "Volume3",
+		"SmallCurrencySign", "LargeCurrencySign", "CreditCaption",
 	};
 
 	public static IDictionary<string, Action> All
@@ -81,6 +82,7 @@ public static class Scenes
 		denomMenu.sortedList = new List<GameObject>();
 		denomMenu.curDenom = new List<GameObject>();
 		denomMenu.blackOut = Make("CoinMenu", 0, 0);
+		Label("MinBet", -7f, -5.8f).gameObject.AddComponent<DenomText>();
 		var chips = new GameObject[10];
 		for (int i = 0; i < 10; i++)
 		{
@@ -238,6 +240,22 @@ public static class Scenes
 		wheel.press = press;
 		wheel.anim = Make("WheelBug", 40f, 0f, assets).AddComponent<Animator>();
 
+		// The wheel's title grows, waits and shrinks towards its home as the wheel comes up; the
+		// wings swing shut and open again as it comes up and as it goes.
+		GameObject title = Make("BonusTitle", 0f, 0.574f);
+		title.transform.localScale = new Vector3(0f, 0f, 1f);
+		var titleScale = title.AddComponent<ScaleBonusText>();
+		titleScale.sRen = title.AddComponent<SpriteRenderer>();
+		titleScale.bonus = bonus;
+		titleScale.wheelHome = wheel.transform;
+		titleScale.home = Make("BonusTitleHome", 0f, 4.5f).transform;
+		titleScale.maxSize = 1f;
+		titleScale.growFactor = 3f;
+		titleScale.waitTime = 0.2f;
+		titleScale.speed = 20f;
+		titleScale.leftWing = Wing("LeftWing", 37f, -90f);
+		titleScale.rightWing = Wing("RightWing", 43f, 90f);
+
 		var coinFall = Make("CoinFall", 0, 0).AddComponent<CoinFall>();
 		bonus.youWin = coinFall;
 		coinFall.transform.localScale = new Vector3(0f, 0f, 1f);
@@ -281,6 +299,10 @@ public static class Scenes
 		// The credit, win, bet and meters.
 		var credit = Label("Credit", -3f, -4.4f).gameObject.AddComponent<CreditDollarLabel>();
 		credit.fever = fever;
+		var creditDisplay = credit.gameObject.AddComponent<CreditDisplay>();
+		creditDisplay.smCreditCur = Make("SmallCurrencySign", -4f, -4.4f);
+		creditDisplay.lrgCreditCur = Make("LargeCurrencySign", -4f, -4.4f);
+		creditDisplay.credit = Label("CreditCaption", -3f, -3.9f, null, "CREDIT").gameObject;
 		var win = Label("Win", 3f, -4.4f).gameObject.AddComponent<WinLabel>();
 		win.dollar = Make("WinDollar", 2.5f, -4.4f);
 		TextMesh feverWin = Label("FeverWin", 3f, -4.4f);
@@ -494,7 +516,27 @@ public static class Scenes
 		go.AddComponent<MeshRenderer>();
 		var mesh = go.AddComponent<TextMesh>();
 		mesh.text = text;
+		var sorting = go.AddComponent<SortingLayerAndOrder>();
+		sorting.sortingLayerName = "Text";
+		sorting.sortingOrderInLayer = 20;
 		return mesh;
+	}
+
+	/// <summary>
+	/// A wing of the bonus wheel at plus or minus 90 degrees: it swings to 0 and back.
+	/// </summary>
+	static Transition Wing(string name, float x, float angle)
+	{
+		GameObject go = Make(name, x, 0f);
+		go.AddComponent<SpriteRenderer>();
+		go.transform.eulerAngles = new Vector3(0f, 0f, angle);
+		var wing = go.AddComponent<Transition>();
+		wing.leftWing = angle < 0f;
+		wing.rightWing = angle > 0f;
+		wing.trans = go.transform;
+		wing.speed1 = -2f * angle;
+		wing.speed2 = 2f * angle;
+		return wing;
 	}
 
 	/// <summary>

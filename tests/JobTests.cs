@@ -19,6 +19,7 @@ public class JobTests
 	{
 		var game = new Game(coin: null);
 		Assert.True(game.Showing("CoinMenu"));
+		Assert.Equal("MIN BET 25", game.Text("MinBet"));
 		Assert.Equal(new[] { "Chip01_1c(Clone)", "Chip02_2c(Clone)", "Chip03_5c(Clone)", "Chip04_10c(Clone)" }, Chips());
 
 		game.Do("click Chip04_10c", "wait 0.5");
@@ -30,6 +31,7 @@ public class JobTests
 		Assert.Equal("50", game.Text("BetLabel"));
 		Assert.Equal("500", game.Text("Pays7"));
 		Assert.Equal("2,000.00", game.Text("JackpotMeter"));
+		Assert.Equal("MIN BET 500", game.Text("MinBet"));
 
 		game.Do("click CoinButton", "wait 0.5");
 		Assert.Equal("Chip04_10c(Clone)", Chips()[0]);
@@ -380,6 +382,7 @@ public class JobTests
 		Assert.Equal("5.00", game.Text("BetLabel"));
 		Assert.Equal("50.00", game.Text("Pays7"));
 		Assert.Equal("0.00", game.Text("FeverWin"));
+		Assert.True(game.Showing("LargeCurrencySign") && !game.Showing("SmallCurrencySign") && !game.Showing("CreditCaption"));
 		game.NoErrors();
 	}
 }

@@ -322,24 +322,21 @@ public class ConfigInput : MonoBehaviour
     {
         if (tabs.update1C)
         {
-            // The step, the starting bet, the maximum and the jackpot go through int.Parse. Text
-            // such as "2.5", an empty field or text outside the int range throws. In that case the
-            // rest of this method is skipped for the frame, so the values after the failing field
-            // and the enable flags are not written. For example, with the step field set to "2.5",
-            // nothing from this tab is stored.
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet1C = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet1C = initBetValue;
-            // Only the minimum is parsed as a float, so a fractional minimum such as 0.50 for 1
-            // cent can be entered. The fields are not checked against each other: a minimum above
-            // the maximum, or a step of zero, is stored as typed.
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet1C = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet1C = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp1C = jpBetValue;
+            // Each field is parsed as a float, so "2.5" is stored. A field that does not parse,
+            // such as an empty one being retyped, keeps its stored value, and the other fields and
+            // the enable flags are still written.
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet1C = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet1C = initBetValue;
+            // The fields are not checked against each other: a minimum above the maximum, or a
+            // step of zero, is stored as typed.
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet1C = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet1C = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp1C = jpBetValue;
 
             // The toggle flag and the enabled flag are set together here, so the two stay in step
             // for this coin size. This is the only place shown where either one is set to false.
@@ -356,16 +353,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if(tabs.update2C)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet2C = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet2C = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet2C = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet2C = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp2C = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet2C = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet2C = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet2C = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet2C = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp2C = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -380,16 +377,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if(tabs.update5C)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet5C = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet5C = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet5C = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet5C = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp5C = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet5C = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet5C = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet5C = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet5C = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp5C = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -404,16 +401,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if (tabs.update10C)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet10C = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet10C = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet10C = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet10C = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp10C = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet10C = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet10C = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet10C = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet10C = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp10C = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -428,16 +425,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if (tabs.update25C)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet25C = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet25C = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet25C = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet25C = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp25C = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet25C = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet25C = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet25C = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet25C = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp25C = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -452,16 +449,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if (tabs.update50C)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet50C = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet50C = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet50C = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet50C = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp50C = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet50C = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet50C = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet50C = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet50C = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp50C = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -476,16 +473,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if (tabs.update1D)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet1D = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet1D = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet1D = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet1D = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp1D = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet1D = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet1D = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet1D = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet1D = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp1D = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -500,16 +497,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if (tabs.update2D)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet2D = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet2D = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet2D = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet2D = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp2D = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet2D = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet2D = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet2D = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet2D = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp2D = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -524,16 +521,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if (tabs.update5D)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet5D = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet5D = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet5D = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet5D = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp5D = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet5D = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet5D = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet5D = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet5D = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp5D = jpBetValue;
 
             if (enableToggle.isOn)
             {
@@ -548,16 +545,16 @@ public class ConfigInput : MonoBehaviour
         }
         else if (tabs.update10D)
         {
-            incBetValue = int.Parse(incBet.text);
-            GlobalDenom.incBet10D = incBetValue;
-            initBetValue = int.Parse(initialBet.text);
-            GlobalDenom.initBet10D = initBetValue;
-            minBetValue = float.Parse(minBet.text);
-            GlobalDenom.minBet10D = minBetValue;
-            maxBetValue = int.Parse(maxBet.text);
-            GlobalDenom.maxBet10D = maxBetValue;
-            jpBetValue = int.Parse(jpBet.text);
-            GlobalDenom.jp10D = jpBetValue;
+            if (float.TryParse(incBet.text, out incBetValue))
+                GlobalDenom.incBet10D = incBetValue;
+            if (float.TryParse(initialBet.text, out initBetValue))
+                GlobalDenom.initBet10D = initBetValue;
+            if (float.TryParse(minBet.text, out minBetValue))
+                GlobalDenom.minBet10D = minBetValue;
+            if (float.TryParse(maxBet.text, out maxBetValue))
+                GlobalDenom.maxBet10D = maxBetValue;
+            if (float.TryParse(jpBet.text, out jpBetValue))
+                GlobalDenom.jp10D = jpBetValue;
 
             if (enableToggle.isOn)
             {

@@ -355,7 +355,7 @@ public class JobTests
 		Assert.Equal("Config", Player.SceneName);
 		Assert.Equal("25", Player.Find("Step").GetComponent<UnityEngine.UI.InputField>().text);
 
-		game.Do("click Tab6", "wait 0.2", "type Jackpot 20", "type StartBet 4", "toggle Enabled on", "wait 0.2");
+		game.Do("click Tab6", "wait 0.2", "type Step", "type Jackpot 20", "type StartBet 4", "toggle Enabled on", "wait 0.2");
 		Assert.True(DenomMenuButton.toogle50C);
 		game.Do("click OK", "wait 0.5");
 		Assert.Equal("MainGame", Player.SceneName);
@@ -363,6 +363,7 @@ public class JobTests
 
 		game.Do("click Chip06_50c", "wait 0.5");
 		Assert.Equal(20f, Config.jackpotBet);
+		Assert.Equal(1f, MainGame.betIncrement);
 		Assert.Equal(4f, MainGame.betLevel);
 		Assert.Equal("BET 20 FOR PROGRESSIVE JACKPOT", game.Text("TopMessage"));
 

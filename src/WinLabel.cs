@@ -24,8 +24,10 @@ public class WinLabel : MonoBehaviour {
 	}
 	
 	void FixedUpdate () {
+		// Taken once, so the jackpot is added to the win a single time.
 		if (GlobalVar.addWin) {
 			MainGame.currentWin += CreditMeter.total;
+			GlobalVar.addWin = false;
 		}
 		if (GlobalVar.bonusWin > 0 && !GlobalVar.bonusSpin) {
 			// A bonus win is converted with the denomination, e.g. 40 × 0.25 = 10.00, then cleared
@@ -86,8 +88,7 @@ public class WinLabel : MonoBehaviour {
 			if (GlobalVar.currency) {	
 				winText.text = countUp.ToString("#0.00");
 			} else if (GlobalVar.credit || GlobalVar.hybrid) {
-				countUp *= 100;
-				winText.text = countUp.ToString("#");
+				winText.text = (countUp * 100).ToString("#");
 			}
 		}
 		else if (GlobalVar.coinWin > 0) {

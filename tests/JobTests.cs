@@ -93,7 +93,10 @@ public class JobTests
 		game.Do("click Play", "wait 0.4");
 		Assert.Equal(99.5f, MainGame.playerCredit);
 
-		game.Do("wait 2.5");
+		game.WaitFor(() => MainGame.currentWin > 0);
+		game.Do("wait 0.1");
+		Assert.InRange(int.Parse(game.Text("Win")), 1, 499);
+		game.Do("wait 2");
 		string[] balls = Player.Objects.Select(go => go.GetComponent<KenoBall>()).Where(b => b != null).Select(b => b.sprite.sprite.name).ToArray();
 		Assert.Equal(20, balls.Distinct().Count());
 		Assert.Contains("red 11", balls);
@@ -263,6 +266,7 @@ public class JobTests
 		game.Do("click Jackpot", "wait 2");
 		Assert.False(game.Showing("JackpotAssets"));
 		Assert.Equal(99f + 10000f + 200.1f, MainGame.playerCredit, 2);
+		Assert.Equal(10000f + 200.1f, MainGame.currentWin, 2);
 		Assert.Equal(0f, CreditMeter.total);
 
 		game.Do("click Play", "wait 0.5");

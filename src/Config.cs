@@ -200,7 +200,7 @@ public class Config : MonoBehaviour
         {
             // In the cent sizes below, the step, the starting bet and the maximum are whole
             // numbers, while the minimum may be a fraction. For example, the 1-cent minimum is
-            // 0.50 and its step is 25. ConfigInput parses only the minimum as a float.
+            // 0.50 and its step is 25.
             GlobalDenom.incBet1C = 25;
             GlobalDenom.initBet1C = 50;
             GlobalDenom.minBet1C = 0.50f;

@@ -59,7 +59,7 @@ public class BallDraw : MonoBehaviour {
 				PlayButton.playPressed = false;
 				MainGame.the.BallDraw();
 			}
-			if (GlobalVar.autoPlay && playAgain){
+			if (GlobalVar.autoPlay && playAgain && !GlobalVar.feverPause && !GlobalVar.bonusSpin){
 				MainGame.the.BallDraw();
 			}
 			if (GlobalVar.feverMode && GlobalVar.feverStop && playAgain && !GlobalVar.feverPause) {

@@ -145,6 +145,14 @@ public class JobTests
 		Assert.Equal(credit, MainGame.playerCredit);
 		Assert.True(game.Showing("AutoPlayGreen"));
 		game.NoErrors();
+
+		// Switched on while the bonus wheel waits, it draws nothing until the wheel is done.
+		game = new Game(seed: 4);
+		game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
+		game.Mark(11, 12);
+		game.Do("key Space", "wait 4", "click AutoPlay", "wait 3");
+		Assert.True(game.Showing("BonusAssets"));
+		Assert.Equal(104.5f, MainGame.playerCredit);
 	}
 
 	[Fact]

@@ -78,9 +78,9 @@ public class CreditMeter : MonoBehaviour
             ready = false;
         }
 
-		// counter latches for 0.2 s, so autoplay adds about one increment per 0.2 s, on the frame
-		// after ready is set.
-		if(GlobalVar.autoPlay && counter == 0)
+		// counter latches until the round's draw is over, so autoplay adds one increment per round,
+		// on the frame after ready is set.
+		if(GlobalVar.autoPlay && counter == 0 && MainGame.the.gameState == MainGame.STATE_BALL_DROP)
 		{
 			ready = true;
 			counter = 1;
@@ -98,6 +98,8 @@ public class CreditMeter : MonoBehaviour
 	IEnumerator Reset()
 	{
 		yield return new WaitForSeconds(0.2f);
+		while (MainGame.the.gameState == MainGame.STATE_BALL_DROP)
+			yield return null;
 		counter = 0;
 		yield break;
 	}

@@ -52,9 +52,9 @@ public class DaisyMeter : MonoBehaviour {
 			ready = false;
 		}
 
-		// During autoplay this adds once per 0.2 s window, with counter blocking repeats until
-		// Reset clears it.
-		if (GlobalVar.autoPlay && counter == 0) {
+		// During autoplay this adds once per round, as its draw starts, with counter blocking
+		// repeats until Reset clears it after the draw.
+		if (GlobalVar.autoPlay && counter == 0 && MainGame.the.gameState == MainGame.STATE_BALL_DROP) {
 			ready = true;
 			counter = 1;
 			StartCoroutine ("Reset");
@@ -67,6 +67,8 @@ public class DaisyMeter : MonoBehaviour {
 
 	IEnumerator Reset () {
 		yield return new WaitForSeconds (0.2f);
+		while (MainGame.the.gameState == MainGame.STATE_BALL_DROP)
+			yield return null;
 		counter = 0;
 	}
 }

@@ -57,8 +57,9 @@ public class IrisMeter : MonoBehaviour {
 
 		}
 
-		// counter stops autoplay from adding again until Reset clears it 0.2 seconds later.
-		if (GlobalVar.autoPlay && counter == 0){
+		// counter stops autoplay from adding again, as the round's draw starts, until Reset clears
+		// it once the draw is over.
+		if (GlobalVar.autoPlay && counter == 0 && MainGame.the.gameState == MainGame.STATE_BALL_DROP){
 
 			ready = true;
 			counter = 1;
@@ -71,6 +72,8 @@ public class IrisMeter : MonoBehaviour {
 	IEnumerator Reset() {
 
 		yield return new WaitForSeconds(0.2f);
+		while (MainGame.the.gameState == MainGame.STATE_BALL_DROP)
+			yield return null;
 		counter = 0;
 	}
 

@@ -138,6 +138,11 @@ public class JobTests
 		game.Mark(41, 42);
 		game.Do("click AutoPlay", "wait 7");
 		Assert.True(MainGame.playerCredit <= 98.5f);
+		// Each round raises the meters by a tenth of its bet, once.
+		float rounds = (100f - MainGame.playerCredit) / 0.5f;
+		Assert.Equal(200f + rounds * 0.05f, CreditMeter.total, 3);
+		Assert.Equal(30f + rounds * 0.05f, IrisMeter.startingVal, 3);
+		Assert.Equal(10f + rounds * 0.05f, DaisyMeter.startingVal, 3);
 
 		game.Do("click AutoPlay", "wait 3");
 		float credit = MainGame.playerCredit;

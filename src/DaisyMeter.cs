@@ -39,8 +39,8 @@ public class DaisyMeter : MonoBehaviour {
 
 		if (DaisyWin.collect) {
 			// Scheduled every frame while DaisyWin.collect holds, so the reset to 10 may run
-			// several times. It comes as DaisyWin picks its next target, 0.5 s after the collect,
-			// so the collected value cannot set the bonus off again.
+			// several times. The meter and its count start over as DaisyWin picks its next target,
+			// 0.5 s after the collect, so the collected value cannot set the bonus off again.
 			Invoke ("Subtract", 0.5f);
 		}
 	}
@@ -63,6 +63,7 @@ public class DaisyMeter : MonoBehaviour {
 
 	void Subtract () {
 		startingVal = 10;
+		countUp = startingVal;
 	}
 
 	IEnumerator Reset () {

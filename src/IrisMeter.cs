@@ -41,8 +41,8 @@ public class IrisMeter : MonoBehaviour {
 		Add();
 		
 		if (IrisWin.collect) {
-			// The meter starts over as IrisWin picks its next target, 0.5 s after the collect, so
-			// the collected value cannot set the bonus off again.
+			// The meter and its count start over as IrisWin picks its next target, 0.5 s after the
+			// collect, so the collected value cannot set the bonus off again.
 			Invoke("Subtract", 0.5f);
 		}
 	}
@@ -79,6 +79,7 @@ public class IrisMeter : MonoBehaviour {
 
 	void Subtract () {
 		startingVal = 30;
+		countUp = startingVal;
 	}
 
 }

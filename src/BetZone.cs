@@ -39,17 +39,13 @@ public class BetZone : MonoBehaviour {
 				float multi_lang = betValue * payouts[i] * GlobalVar.curDenom;
 
 				// Jackpot applies at max bet, or whenever the bet level reaches the jackpot
-				// threshold; the larger font is only for zones at or above that threshold.
+				// threshold, and is shown after the payout as in credit mode.
 				if (betValue == MainGame.maxBet && i == 7) {
-					multipliers[7].text = "F2JP";
+					multipliers[7].text = multi_lang.ToString("0.00 + JP");
 					jackPotEnabled = true;
 				}
 				else if (MainGame.betLevel >= Config.jackpotBet && i == 7) {
-
-					if (betValue >= Config.jackpotBet) {
-						multipliers[7].text = "F2JP";
-					}
-					
+					multipliers[7].text = multi_lang.ToString("0.00 + JP");
 					jackPotEnabled = true;
 				}
 				else {

@@ -43,12 +43,15 @@ public class HelpBetZone : MonoBehaviour {
 				float multi = (betValue * multiTotal[i]) * GlobalVar.curDenom;
 				if (betValue == MainGame.maxBet && i == 7)
 				{
-					multipliers[7].text = "F2JP";
+					multipliers[7].text = multi.ToString("0.00 + JP");
 				}
 				else if (MainGame.betLevel >= Config.jackpotBet && i == 7)
 				{
 					if (betValue >= Config.jackpotBet) {
-						multipliers[7].text = "F2JP";
+						multipliers[7].text = multi.ToString("0.00 + JP");
+					}
+					else {
+						multipliers[7].text = multi.ToString("F2");
 					}
 				}
 				else {

@@ -401,6 +401,14 @@ public class JobTests
 		Assert.Equal("50.00", game.Text("Pays7"));
 		Assert.Equal("0.00", game.Text("FeverWin"));
 		Assert.True(game.Showing("LargeCurrencySign") && !game.Showing("SmallCurrencySign") && !game.Showing("CreditCaption"));
+
+		// From the jackpot bet up the top prize shows the jackpot mark; a help column below it
+		// shows its prize.
+		game.Do("key B", "key B", "click Help", "wait 0.5");
+		Assert.Equal("100.00 + JP", game.Text("Pays7"));
+		Assert.Contains("HelpColumn2/Pays7: 3.00\n", game.Screen);
+		game.Do("click CloseInfo", "wait 0.6", "key M", "wait 3", "click Help", "wait 0.5");
+		Assert.Contains("HelpColumn2/Pays7: 1000.00 + JP\n", game.Screen);
 		game.NoErrors();
 	}
 }

@@ -27,6 +27,7 @@ public class RotateWheel : MonoBehaviour {
     public float timer;
     public int count;
     public float randomPetal;
+    bool spaceDown;
 
 
     // Use this for initialization
@@ -34,14 +35,21 @@ public class RotateWheel : MonoBehaviour {
 		gameState = STATE_IDLE;
 	}
 
+    // A key press lasts one frame, which may have no fixed step, so it is read here and kept for
+    // the next one.
+    void Update() {
+        if (Input.GetKeyDown(KeyCode.Space)) spaceDown = true;
+    }
+
     void FixedUpdate() {
 		States ();
         // count is 1 from the start state onward, so a further press or space key during a spin is
         // ignored.
-        if(Input.GetKeyDown(KeyCode.Space) && GlobalVar.bonusSpin == true && count == 0 || press.press == true && GlobalVar.bonusSpin == true && count == 0)
+        if(spaceDown && GlobalVar.bonusSpin == true && count == 0 || press.press == true && GlobalVar.bonusSpin == true && count == 0)
         {
             StartSpin();
         }
+        spaceDown = false;
     }
 
 	public void StartSpin() {

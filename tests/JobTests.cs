@@ -208,6 +208,19 @@ public class JobTests
 		game.Do("click Play", "wait 0.5");
 		Assert.Equal(credit - 0.5f, MainGame.playerCredit);
 		game.NoErrors();
+
+		// Space spins the wheel whether or not its frame has a fixed step.
+		for (int frame = 0; frame < 6; frame++)
+		{
+			game = new Game(seed: 4);
+			game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
+			game.Mark(11, 12);
+			game.Do("key Space", "wait 4");
+			for (int i = 0; i < frame; i++)
+				Player.Frame();
+			game.Do("key Space");
+			Assert.NotEqual(0, Player.Objects.Select(go => go.GetComponent<RotateWheel>()).First(w => w != null).count);
+		}
 	}
 
 	[Fact]

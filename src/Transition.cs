@@ -33,12 +33,14 @@ public class Transition : MonoBehaviour {
             if (trans.rotation.z <= 0 && rightWing == true)
             {
                 speed = 0.0f;
+                forward = false;
                 trans.eulerAngles = new Vector3(0, 0, 0);
                 StartCoroutine(AnimateWings());
             }
             if (trans.rotation.z >= 0 && leftWing == true)
             {
                 speed = 0.0f;
+                forward = false;
                 trans.eulerAngles = new Vector3(0, 0, 0);
                 StartCoroutine(AnimateWings());
             }

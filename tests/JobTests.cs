@@ -191,7 +191,16 @@ public class JobTests
 		var game = new Game(seed: 4);
 		game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
 		game.Mark(11, 12);
-		game.Do("key Space", "wait 4");
+		game.Do("key Space");
+		// The wings close as the wheel comes and are set back to 90 degrees without swinging past.
+		Transform wing = Player.Find("RightWing").transform;
+		float widest = 0;
+		for (int i = 0; i < 320; i++)
+		{
+			Player.Frame();
+			widest = System.Math.Max(widest, wing.eulerAngles.z);
+		}
+		Assert.Equal(90f, widest, 2);
 		Assert.True(game.Showing("BonusAssets"));
 		Assert.Equal(104.5f, MainGame.playerCredit);
 

@@ -72,9 +72,11 @@ public class HelpBetButton : MonoBehaviour {
 	
 	void OnMouseUp () {
 		StopCoroutine ("Click");
+		click = false;
 	}
 	
 	void OnMouseExit () {
 		StopCoroutine ("Click");
+		click = false;
 	}
 }

@@ -12,7 +12,8 @@ public class BetLabel : MonoBehaviour {
 
 		GlobalVar.credit = true;
 
-		if (GlobalVar.credit || GlobalVar.hybrid) {
+		// Currency wins when the credit flag set above is on too, as in the other displays.
+		if ((GlobalVar.credit || GlobalVar.hybrid) && !GlobalVar.currency) {
 			dollar.SetActive (false);
 		} else {
 			dollar.SetActive (true);

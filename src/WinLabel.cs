@@ -16,7 +16,8 @@ public class WinLabel : MonoBehaviour {
 		done = false;
 
 		GlobalVar.credit = true;
-		if (GlobalVar.credit || GlobalVar.hybrid) {
+		// Currency wins when the credit flag set above is on too, as in the other displays.
+		if ((GlobalVar.credit || GlobalVar.hybrid) && !GlobalVar.currency) {
 			dollar.SetActive (false);
 		} else {
 			dollar.SetActive (true);

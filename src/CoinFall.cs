@@ -30,9 +30,10 @@ public class CoinFall : MonoBehaviour {
 			MainGame.the.gameState = MainGame.STATE_BONUS;
 			coinFall.SetActive (true);
 			transform.Rotate (Vector3.forward * Time.deltaTime * speed);
-			// Started again every frame while ready, so several Scale runs may overlap; playSounds
-			// keeps the sounds to one play.
-			StartCoroutine ("Scale");
+			// Scale sets playSounds before its first wait, so only one run starts while ready.
+			if (playSounds == 0) {
+				StartCoroutine ("Scale");
+			}
 		} else {
 			coinFall.SetActive (false);
 			text.SetActive (false);

@@ -25,8 +25,7 @@ public class ScaleBonusText : MonoBehaviour {
         if(bonus.startTransition == true)
             StartCoroutine(Scale());
 
-        // finishTransition is cleared only at the end of Reset, so a new copy starts on each step
-        // during the one-second wait.
+        // Reset clears finishTransition straight away too, so only one copy of it starts.
         if(bonus.finishTransition == true)
             StartCoroutine(Reset());
             
@@ -34,6 +33,7 @@ public class ScaleBonusText : MonoBehaviour {
 
     IEnumerator Reset()
     {
+        bonus.finishTransition = false;
         // Order -1 puts the title behind the wings while they close.
         sRen.sortingLayerName = "TopScreen";
         sRen.sortingOrder = -1;
@@ -46,7 +46,6 @@ public class ScaleBonusText : MonoBehaviour {
         transform.position = new Vector3(0, 0.574f, 0.0f);
         sRen.sortingLayerName = "TopScreen";
         sRen.sortingOrder = 52;
-        bonus.finishTransition = false;
         
     }
 

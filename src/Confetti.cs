@@ -60,7 +60,8 @@ public class Confetti : MonoBehaviour {
 				yMax1 = yMax2;
 			}
 
-			if (theCountdown < 0) {
+			// Queued once, so the countdown is refilled once, a second after it runs out.
+			if (theCountdown < 0 && !IsInvoking ("ResetCounter")) {
 				Invoke ("ResetCounter", 1f);
 			}
 		}

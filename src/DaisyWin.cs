@@ -77,9 +77,8 @@ public class DaisyWin : MonoBehaviour {
 				yMax1 = yMax2;
 			}
 
-			// Invoke is queued on every frame the countdown stays negative, so several
-			// ResetCounter calls can land together; each only sets the value to 2.
-			if (theCountdown < 0) {
+			// Queued once, so the countdown is refilled once, a second after it runs out.
+			if (theCountdown < 0 && !IsInvoking ("ResetCounter")) {
 				Invoke ("ResetCounter", 1);
 			}
 

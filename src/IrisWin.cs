@@ -77,8 +77,8 @@ public class IrisWin : MonoBehaviour {
 				yMax1 = yMax2;
 			}
 
-			// Queued each frame while negative; repeated calls all set the same value.
-			if (theCountdown < 0) {
+			// Queued once, so the countdown is refilled once, a second after it runs out.
+			if (theCountdown < 0 && !IsInvoking ("ResetCounter")) {
 				Invoke ("ResetCounter", 1);
 			}
 

@@ -229,6 +229,11 @@ namespace UnityEngine
 		{
 			Player.world.invokes.Add(new Invocation { owner = this, method = methodName, at = Player.world.time + time, frame = Player.world.frame });
 		}
+
+		public bool IsInvoking(string methodName)
+		{
+			return Player.world.invokes.Exists(i => i.owner == this && i.method == methodName);
+		}
 	}
 
 	/// <summary>

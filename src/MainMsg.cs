@@ -10,8 +10,8 @@ public class MainMsg : MonoBehaviour {
 	
 	void Update () {
 		tMsgText.text = "BET "+Config.jackpotBet+" FOR PROGRESSIVE JACKPOT";
-		// Any positive select count switches the prompt to play.
-		if(GlobalVar.selectCounter <= 0) {
+		// Two marks, the least a draw takes, switch the prompt to play.
+		if(GlobalVar.selectCounter <= 1) {
 			bMsgText.text = "MARK KENO NUMBERS";
 		} else {
 			bMsgText.text = "PRESS PLAY TO START GAME";

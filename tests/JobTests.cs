@@ -42,15 +42,15 @@ public class JobTests
 	public void ClickingATileMarksAndUnmarksIt()
 	{
 		var game = new Game();
-		game.Mark(5);
-		Assert.Equal(new[] { 5 }, game.Marks);
-		Assert.Equal("1", game.Text("Marked"));
+		game.Mark(5, 6);
+		Assert.Equal(new[] { 5, 6 }, game.Marks);
+		Assert.Equal("2", game.Text("Marked"));
 		Assert.Equal("PRESS PLAY TO START GAME", game.Text("BottomMessage"));
 		Assert.Contains("  5*", game.Screen);
 
 		game.Mark(5);
-		Assert.Empty(game.Marks);
-		Assert.Equal("0", game.Text("Marked"));
+		Assert.Equal(new[] { 6 }, game.Marks);
+		Assert.Equal("1", game.Text("Marked"));
 		Assert.Equal("MARK KENO NUMBERS", game.Text("BottomMessage"));
 		game.NoErrors();
 	}

@@ -66,7 +66,7 @@ public class BallDraw : MonoBehaviour {
 				MainGame.the.BallDraw();
 			}
 			// betMax is cleared after starting so one press gives one draw.
-			if (max.betMax&& playAgain) {
+			if (max.betMax && playAgain && !GlobalVar.feverPause && !GlobalVar.bonusSpin) {
 				MainGame.the.BallDraw();
 				max.betMax = false;
 			}

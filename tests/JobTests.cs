@@ -128,6 +128,14 @@ public class JobTests
 		Assert.Equal(50f, MainGame.betLevel);
 		Assert.Equal(0.5f, MainGame.playerBet);
 		game.NoErrors();
+
+		// M while the bonus wheel waits sets the maximum and plays once the wheel is done.
+		game = new Game(seed: 4);
+		game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
+		game.Mark(11, 12);
+		game.Do("key Space", "wait 4", "key M", "wait 3");
+		Assert.True(game.Showing("BonusAssets"));
+		Assert.Equal(104.5f, MainGame.playerCredit);
 	}
 
 	[Fact]

@@ -9,6 +9,18 @@ using Xunit;
 /// </summary>
 public class JobTests
 {
+	/// <summary>
+	/// A game whose first draw has brought up the bonus wheel, which waits for a press.
+	/// </summary>
+	static Game AtTheWheel()
+	{
+		var game = new Game(seed: 4);
+		game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
+		game.Mark(11, 12);
+		game.Do("key Space", "wait 4");
+		return game;
+	}
+
 	static string[] Chips()
 	{
 		return Player.Objects.Where(go => go.tag == "DenomChip" && go.activeInHierarchy).Select(go => go.name).ToArray();
@@ -130,10 +142,8 @@ public class JobTests
 		game.NoErrors();
 
 		// M while the bonus wheel waits sets the maximum and plays once the wheel is done.
-		game = new Game(seed: 4);
-		game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
-		game.Mark(11, 12);
-		game.Do("key Space", "wait 4", "key M", "wait 3");
+		game = AtTheWheel();
+		game.Do("key M", "wait 3");
 		Assert.True(game.Showing("BonusAssets"));
 		Assert.Equal(104.5f, MainGame.playerCredit);
 	}
@@ -160,10 +170,8 @@ public class JobTests
 		game.NoErrors();
 
 		// Switched on while the bonus wheel waits, it draws nothing until the wheel is done.
-		game = new Game(seed: 4);
-		game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
-		game.Mark(11, 12);
-		game.Do("key Space", "wait 4", "click AutoPlay", "wait 3");
+		game = AtTheWheel();
+		game.Do("click AutoPlay", "wait 3");
 		Assert.True(game.Showing("BonusAssets"));
 		Assert.Equal(104.5f, MainGame.playerCredit);
 	}
@@ -229,10 +237,7 @@ public class JobTests
 		// Space spins the wheel whether or not its frame has a fixed step.
 		for (int frame = 0; frame < 6; frame++)
 		{
-			game = new Game(seed: 4);
-			game.Do("set BallDraw testing true", "set Ladybugs bonusTesting true");
-			game.Mark(11, 12);
-			game.Do("key Space", "wait 4");
+			game = AtTheWheel();
 			for (int i = 0; i < frame; i++)
 				Player.Frame();
 			game.Do("key Space");

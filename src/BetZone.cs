@@ -40,11 +40,7 @@ public class BetZone : MonoBehaviour {
 
 				// Jackpot applies at max bet, or whenever the bet level reaches the jackpot
 				// threshold, and is shown after the payout as in credit mode.
-				if (betValue == MainGame.maxBet && i == 7) {
-					multipliers[7].text = multi_lang.ToString("0.00 + JP");
-					jackPotEnabled = true;
-				}
-				else if (MainGame.betLevel >= Config.jackpotBet && i == 7) {
+				if ((betValue == MainGame.maxBet || MainGame.betLevel >= Config.jackpotBet) && i == 7) {
 					multipliers[7].text = multi_lang.ToString("0.00 + JP");
 					jackPotEnabled = true;
 				}

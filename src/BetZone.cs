@@ -36,16 +36,16 @@ public class BetZone : MonoBehaviour {
 
 				// Currency payout is bet times multiplier times denomination, e.g. 2 x 50 x 0.25 =
 				// 25.00.
-				float multi_lang = betValue * payouts[i] * GlobalVar.curDenom;
+				float multi = betValue * payouts[i] * GlobalVar.curDenom;
 
 				// Jackpot applies at max bet, or whenever the bet level reaches the jackpot
 				// threshold, and is shown after the payout as in credit mode.
 				if ((betValue == MainGame.maxBet || MainGame.betLevel >= Config.jackpotBet) && i == 7) {
-					multipliers[7].text = multi_lang.ToString("0.00 + JP");
+					multipliers[7].text = multi.ToString("0.00 + JP");
 					jackPotEnabled = true;
 				}
 				else {
-					multipliers[i].text = multi_lang.ToString("F2");
+					multipliers[i].text = multi.ToString("F2");
 					// jackPotEnabled is static and shared, so the last index written by the last
 					// zone to run decides its value.
 					jackPotEnabled = false;

@@ -110,7 +110,7 @@ public class BallDraw : MonoBehaviour {
 		GlobalVar.quickAdd = true;
 		BallClear();
 		messages.SetActive(false);
-		fever.gameState = 0;
+		fever.gameState = FeverGame.STATE_IDLE;
 		GlobalVar.coinWin = 0;
 		lbc.fly = false;
 		GlobalVar.ladybugCounter = 3;

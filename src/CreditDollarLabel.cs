@@ -45,7 +45,7 @@ public class CreditDollarLabel : MonoBehaviour {
 		// Like the wheel bonus below, the fever total waits for a coin fall to end.
 		if (GlobalVar.feverTotal > 0 && MainGame.the.gameState != MainGame.STATE_BONUS) {
 			MainGame.the.ChangeCredit(GlobalVar.feverWin);
-			fever.gameState = 4;
+			fever.gameState = FeverGame.STATE_FINISHED;
 			GlobalVar.feverTotal = 0;
 			GlobalVar.quickAdd = true;
 		}

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Spawns rain drops while fever plays exist, until fever reaches state 4.
+/// Spawns rain drops while fever plays exist, until fever reaches STATE_FINISHED.
 /// </summary>
 public class RainFall : MonoBehaviour {
 
@@ -41,9 +41,8 @@ public class RainFall : MonoBehaviour {
 			}
 		}
 
-		// State 4 is FeverGame.STATE_FINISHED; the coroutine is restarted each frame in that
-		// state.
-		if (fever.gameState == 4) {
+		// The coroutine is restarted each frame in this state.
+		if (fever.gameState == FeverGame.STATE_FINISHED) {
 			StartCoroutine ("ResetRain");
 		}
 	}

@@ -64,7 +64,7 @@ public class ScalePetal : MonoBehaviour {
         // idle or starting.
         if(other.gameObject.name == "SmCenter")
         {
-            if (rot.gameState >= 2)
+            if (rot.gameState >= RotateWheel.STATE_SPIN)
             {
                 SoundsManager.the.wheelSpin.Play();
             }

@@ -28,7 +28,6 @@ public class Drop : MonoBehaviour
 	{
 		// Replaces any inspector value with the collider on this object.
 		buttonCollider = gameObject.GetComponent<BoxCollider2D>(); //get reference to our collider
-		buttonCollider = gameObject.GetComponent<BoxCollider2D>(); //get reference to our collider
 	}
 
 	//updates every frame to check upon our current state

@@ -94,8 +94,8 @@ public class Confetti : MonoBehaviour {
 
 	void Spawn () {
 		Vector2 spawn = new Vector2 (Random.Range (xMin, xMax), Random.Range (yMin1, yMax1));
-		GameObject newBall = confetti [Random.Range (0, confetti.Length)];
-		Instantiate (newBall, spawn, transform.rotation);
+		GameObject randConfetti = confetti [Random.Range (0, confetti.Length)];
+		Instantiate (randConfetti, spawn, transform.rotation);
 	}
 
 	void ResetCounter () {

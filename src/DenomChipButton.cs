@@ -11,11 +11,7 @@ public class DenomChipButton : MonoBehaviour
 	{
 		if(destroy)
 		{
-			GameObject[] temp;
-			
-			temp = GameObject.FindGameObjectsWithTag("DenomChip");
-			
-			foreach (GameObject go in temp)
+			foreach (GameObject go in GameObject.FindGameObjectsWithTag("DenomChip"))
 			{
 				Destroy(go);
 				// This is the class's own Destroy(), which only clears the flag; it does not

@@ -97,9 +97,7 @@ public class MainGame : MonoBehaviour {
 		// counter limits the credit animation to one spawn per draw; BallDraw sets it back to 0.
 		if(currentWin > 0 && counter == 0 && !GlobalVar.bonusSpin) {
 			Vector2 spawnPos = new Vector2 (5.68f, -3.95f);
-			GameObject movingWin = movingCred;
-
-			Instantiate (movingWin, spawnPos, transform.rotation);
+			Instantiate (movingCred, spawnPos, transform.rotation);
 			counter = 1;
 		}
 	}

@@ -55,7 +55,6 @@ public class RainFall : MonoBehaviour {
 	void Spawn () {
 
 		Vector2 spawn = new Vector2 (Random.Range (xMin, xMax), Random.Range (yMin1, yMax1));
-		GameObject newBall = rain;
-		Instantiate (newBall, spawn, transform.rotation);
+		Instantiate (rain, spawn, transform.rotation);
 	}
 }

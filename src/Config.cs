@@ -20,7 +20,7 @@ public class Config : MonoBehaviour
     public static float startingBetLevel;
     /// <summary>
     /// Once set, InitialDenomStart no longer writes the default values, so edited limits survive
-    /// later calls to Start. The code shown only ever sets it to true.
+    /// later calls to Start. CancelConfig clears it again.
     /// </summary>
     public static bool configLoad;
 

@@ -339,7 +339,7 @@ public class ConfigInput : MonoBehaviour
                 GlobalDenom.jp1C = jpBetValue;
 
             // The toggle flag and the enabled flag are set together here, so the two stay in step
-            // for this coin size. This is the only place shown where either one is set to false.
+            // for this coin size. This is the only place where the toggle flag is set to false.
             if (enableToggle.isOn)
             {
                 DenomMenuButton.toogle1C = true;

@@ -23,7 +23,7 @@ public static class GlobalVar
 	public static int selectCounter = 0;
 	public static bool resetSelectCounter = false;
 	/// <summary>
-	/// Set elsewhere. Results puts it back to 0 once a win is credited.
+	/// Counted up by KenoTile.ColorRed. Results puts it back to 0 once a win is credited.
 	/// </summary>
 	public static int hitCount = 0;
 	/// <summary>
